@@ -1,5 +1,4 @@
 using System;
-using System.Linq;
 using Db;
 using Db.Entity;
 using Microsoft.EntityFrameworkCore;
